@@ -5,7 +5,7 @@ using TellaRa.Core.Orm.Models;
 
 namespace yShop.Model
 {
-    public class yshop_cart : Model
+    public class yshop_cart : TellaRa.Core.Orm.Model
     {
         //Clave primaria
         protected int id;

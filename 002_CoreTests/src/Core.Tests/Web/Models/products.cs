@@ -4,7 +4,7 @@ using TellaRa.Core.Orm.Models;
 
 namespace yShop.Model
 {
-    public class yshop_products : Model
+    public class yshop_products : TellaRa.Core.Orm.Model
     {
         //Clave primaria
         protected int id;

@@ -1,0 +1,6 @@
+namespace TellaRa.Core.Orm.Models
+{
+    public class Address : Model
+    {
+    }
+}

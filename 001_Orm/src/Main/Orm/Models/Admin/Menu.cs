@@ -1,0 +1,6 @@
+namespace TellaRa.Core.Orm.Models.Admin
+{
+    public class Menu : Model
+    {
+    }
+}
