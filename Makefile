@@ -10,4 +10,9 @@ db:
 test: db
 	dotnet test 002_CoreTests/src/Core.Tests/Tests
 
-.PHONY: db test
+start: db
+	dotnet build $(SITE)
+	fastcgi-mono-server4 /applications=/:$(CURDIR)/$(SITE) /socket=tcp:127.0.0.1:9000 & \
+	trap 'kill $$!' EXIT; nginx -p $(CURDIR)/ -c nginx.conf
+
+.PHONY: db test start

@@ -1,0 +1,1 @@
+<%@ Application Inherits="TellaRa.Core.Tests.Web.MvcApplication" %>
