@@ -72,6 +72,7 @@ namespace TellaRa.Core.Tests
             string url = putPost();
             putPost();
             assertLoaded((Post)((ViewResult)new BlogController().Post(url)).ViewData["post"], url);
+            Assert.IsType<HttpNotFoundResult>(new BlogController().Post(Guid.NewGuid().ToString("N")));
         }
 
         [Fact]

@@ -24,6 +24,8 @@ namespace TellaRa.Core.Tests.Web.Controllers
             Post postIn = new Post();
             postIn.Url = id;
             ModelList<Post> posts = postIn.getBy<Post>(true);
+            if (posts.Count == 0)
+                return HttpNotFound();
             ViewData["post"] = posts[0];
             return View();
         }
